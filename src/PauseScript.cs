@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// Marks the pause dialog.
+public class PauseScript : MonoBehaviour
+{
+}
