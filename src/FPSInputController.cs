@@ -48,9 +48,10 @@ public class FPSInputController : MonoBehaviour
 
         Application.targetFrameRate = 60;
 
-        // Aim and move both read this left-half region; integer division drops the odd pixel, e.g.
+        // Move reads the left half and aim the right; integer division drops the odd pixel, e.g.
         // width 1081 gives 540.
         touchMove = new TouchScreenVal(new Rect(0, 0, Screen.width / 2, Screen.height));
+        touchAim = new TouchScreenVal(new Rect(Screen.width / 2, 0, Screen.width - Screen.width / 2, Screen.height));
     }
 
     void Awake ()
@@ -66,9 +67,9 @@ public class FPSInputController : MonoBehaviour
         FPSmotor.Boost(1.4f);
 
         // Get Touch Input
-        var touchAim = touchMove.OnDragDirection(true);
+        var aim = touchAim.OnDragDirection(true);
 
-        FPSmotor.Aim(touchAim);
+        FPSmotor.Aim(aim);
 
         var tm = touchMove.OnTouchDirection(false);
 
@@ -123,9 +124,10 @@ public class FPSInputController : MonoBehaviour
         } else if (zoomOutBool) {
             gunHanddle.Zoom();
             gunHanddle.ZoomAdjust(-1);
-            zoomBool = false;
+            zoomBool = true;
             zoomInBool = false;
             zoomOutBool = false;
+            scopeBool = false;
         }
     }
 
@@ -150,6 +152,7 @@ public class FPSInputController : MonoBehaviour
                 zoomBool = true;
                 zoomInBool = false;
                 zoomOutBool = false;
+                scopeBool = false;
             }
         }
         else
