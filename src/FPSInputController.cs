@@ -34,9 +34,9 @@ public class FPSInputController : MonoBehaviour
 
     void Start ()
     {
-        fireButton.GetComponent<DialogButton>().TouchDown_Click_Event += new Action<GameObject>(ShootGun);
-        zoomButton.GetComponent<DialogButton>().TouchDown_Click_Event += new Action<GameObject>(ZoomGun);
-        pauseButton.GetComponent<DialogButton>().TouchDown_Click_Event += new Action<GameObject>(pauseGame);
+        fireButton.GetComponent<DialogButton>().TouchDown_Click_Event += ShootGun;
+        zoomButton.GetComponent<DialogButton>().TouchDown_Click_Event += ZoomGun;
+        pauseButton.GetComponent<DialogButton>().TouchDown_Click_Event += pauseGame;
 
         // GameObject.Find returns only active objects, so the pause dialog must start active in
         // the scene; it is hidden right after the lookup.
